@@ -1,0 +1,138 @@
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public class PauseMenu : MonoBehaviour
+{
+    int groupWidth;
+    Rect buttnRect;
+
+    bool miniMenu, mainMenu, settingsMenu, confirmDialog, creditsScreen, menuMode;
+
+    public PauseMenu()
+    {
+        groupWidth = 300;
+        buttnRect = new Rect(0, 140, 150, 30);
+    }
+
+    public virtual void OnGUI()
+    {
+
+        if (miniMenu)
+        {
+            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 160, 300, 280));
+            GUI.Box(new Rect(25, 0, 250, 280), "Options");
+
+            Rect buttnRect = new Rect(groupWidth / 2 - this.buttnRect.width / 2, 50, this.buttnRect.width, this.buttnRect.height);
+            if (GUI.Button(buttnRect, "Main Menu"))
+            {
+                Application.LoadLevel(0);
+            }
+            buttnRect.y += 50;
+
+            if (GUI.Button(buttnRect, "Settings"))
+            {
+                miniMenu = false;
+                MenuMode(false);
+                settingsMenu = true;
+                Time.timeScale = 1;
+            }
+            buttnRect.y += 50;
+
+            if (GUI.Button(buttnRect, "Resume"))
+            {
+                miniMenu = false;
+                MenuMode(false);
+                Time.timeScale = 1;
+            }
+
+            buttnRect.y += 50;
+
+            if (GUI.Button(buttnRect, "Quit"))
+            {
+                miniMenu = false;
+                confirmDialog = true;
+                MenuMode(true);
+            }
+
+            GUI.EndGroup();
+        }
+
+        if (confirmDialog)
+        {
+            GUI.BeginGroup(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 75, 200, 150));
+            GUI.Box(new Rect(0, 0, 200, 380), "Do you really want to quit?");
+
+            Rect buttnRect = new Rect(25, 30, 150, this.buttnRect.height);
+
+            if (GUI.Button(buttnRect, "No, resume game"))
+            {
+                confirmDialog = false;
+                MenuMode(false);
+                Time.timeScale = 1;
+            }
+
+            buttnRect.y += 50;
+
+            if (GUI.Button(buttnRect, " Yes, quit"))
+            {
+                confirmDialog = false;
+                MenuMode(false);
+                print("closing");
+                Application.Quit();
+            }
+
+            GUI.EndGroup();
+        }
+
+    }
+
+    public virtual IEnumerator LoadGame()
+    {
+        print("loading");
+        yield return new WaitForSeconds(3);
+    }
+
+    public virtual void MenuMode(bool state)
+    {
+        if (state) this.menuMode = true;
+        else this.menuMode = false;
+    }
+    public virtual void Update()
+    {
+
+        if (Input.GetKeyDown("p") && !menuMode)
+        {
+
+            if (miniMenu)
+            {
+                miniMenu = false;
+                MenuMode(false);
+            }
+
+            else if (!menuMode)
+            {
+                if (Time.timeScale == 0) Time.timeScale = 1;
+                else Time.timeScale = 0;
+                miniMenu = true;
+                MenuMode(true);
+            }
+
+        }
+
+        if (Input.GetKey("escape") && !menuMode)
+        {
+            confirmDialog = true;
+            MenuMode(true);
+            if (Time.timeScale == 0) Time.timeScale = 1;
+            else Time.timeScale = 0;
+        }
+
+
+        Vector3 mousePosition = Input.mousePosition;
+        if (mousePosition.y > Screen.height - 5f && mousePosition.x < 5f && !menuMode)
+        {
+            this.miniMenu = true;
+        }
+    }
+}
