@@ -1,5 +1,4 @@
-// Plays the engine's part: builds the two levels in code, reads one line of input a frame
-// and calls the scripts as Unity would.
+// Plays the engine's part: the two levels built in code, a frame for each line of input.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +15,7 @@ static class Program
 
     static void Main()
     {
-        List<MonoBehaviour> scripts = Load("0");
+        var scripts = Load("0");
         MonoBehaviour over = null;
         string line;
         while ((line = Console.ReadLine()) != null)

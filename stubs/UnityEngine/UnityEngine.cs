@@ -1,7 +1,6 @@
 // A stand-in for the Unity engine, not the engine: only the members that the scripts in src/ use,
 // doing the engine's part plainly from the state that a host program sets each frame.
 using System;
-using System.Globalization;
 
 namespace UnityEngine;
 
@@ -31,8 +30,7 @@ public struct Color
 {
     public float r, g, b, a;
     public static Color white => new Color { r = 1, g = 1, b = 1, a = 1 };
-    public override string ToString() =>
-        string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
+    public override string ToString() => FormattableString.Invariant($"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})");
 }
 
 public struct Color32
@@ -57,7 +55,6 @@ public class GUISkin
 {
 }
 
-// Stands for the screen: each control prints a line with its text and its place, top-left origin.
 public static class GUI
 {
     public static GUISkin skin;
@@ -78,7 +75,7 @@ public static class GUI
         Console.WriteLine($"{control} \"{text}\" ({group.x + r.x}, {group.y + r.y}, {r.width}, {r.height})");
 }
 
-// The host sets, each frame, the key pressed, whether the left button was released, and the mouse (origin bottom-left).
+// Set by the host each frame.
 public static class Input
 {
     public static string key;
@@ -90,7 +87,6 @@ public static class Input
     public static bool GetMouseButtonUp(int button) => button == 0 && mouseUp;
 }
 
-// Records what was asked, for the host to carry out after the frame.
 public static class Application
 {
     public static string level;
