@@ -26,6 +26,7 @@ public class PauseMenu : MonoBehaviour
             Rect buttnRect = new Rect(groupWidth / 2 - this.buttnRect.width / 2, 50, this.buttnRect.width, this.buttnRect.height);
             if (GUI.Button(buttnRect, "Main Menu"))
             {
+                Time.timeScale = 1;
                 Application.LoadLevel(0);
             }
             buttnRect.y += 50;
@@ -101,13 +102,14 @@ public class PauseMenu : MonoBehaviour
     public virtual void Update()
     {
 
-        if (Input.GetKeyDown("p") && !menuMode)
+        if (Input.GetKeyDown("p"))
         {
 
             if (miniMenu)
             {
                 miniMenu = false;
                 MenuMode(false);
+                Time.timeScale = 1;
             }
 
             else if (!menuMode)
@@ -133,6 +135,8 @@ public class PauseMenu : MonoBehaviour
         if (mousePosition.y > Screen.height - 5f && mousePosition.x < 5f && !menuMode)
         {
             this.miniMenu = true;
+            MenuMode(true);
+            Time.timeScale = 0;
         }
     }
 }

@@ -34,15 +34,15 @@ public class Jobs
         Assert.Equal(text + " " + Gold + result, Run($"hover {text}\nclick"));
 
     [Theory]
-    [InlineData("key p", Options + "timeScale 0\n")]
-    [InlineData("mouse 0 0", Options)]
-    public void PPausesAndShowsOptionsTopLeftCornerShowsThem(string input, string shown) =>
-        Assert.Equal(shown, InMainLevel(input));
+    [InlineData("key p")]
+    [InlineData("mouse 0 0")]
+    public void PPausesAndShowsOptionsTopLeftCornerShowsThem(string input) =>
+        Assert.Equal(Options + "timeScale 0\n", InMainLevel(input));
 
     [Theory]
     [InlineData(380, "timeScale 1\n")]
     [InlineData(330, "timeScale 1\n")]
-    [InlineData(280, "level 0\n")]
+    [InlineData(280, "timeScale 1\nlevel 0\n")]
     [InlineData(430, Dialog + Dialog)]
     public void OptionsButtons(int y, string after) =>
         Assert.Equal(Options + "timeScale 0\n" + Options + Options + after, InMainLevel($"key p\nmouse 610 {y}\nclick\n"));
@@ -73,12 +73,8 @@ public class Jobs
             Run("hover txt_Instructions\nclick\nclick\nclick\nhover"));
 
     [Theory]
-    [InlineData("p", Options)]
-    [InlineData("escape", Dialog)]
-    public void PWhileAMenuIsOpenDoesNothing(string key, string open) =>
-        Assert.Equal(open + "timeScale 0\n" + open, InMainLevel($"key {key}\nkey p"));
-
-    [Fact]
-    public void PClosesCornerOptionsOnceTheMouseLeftTheCorner() =>
-        Assert.Equal(Options + Options + Options, InMainLevel("mouse 0 0\nkey p\nmouse 100 100\nkey p\n"));
+    [InlineData("p", Options + "timeScale 0\ntimeScale 1\n")]
+    [InlineData("escape", Dialog + "timeScale 0\n" + Dialog)]
+    public void PClosesOptionsButNotTheQuitDialog(string key, string shown) =>
+        Assert.Equal(shown, InMainLevel($"key {key}\nkey p"));
 }
