@@ -5,14 +5,14 @@ using UnityEngine;
 public class PauseMenu : MonoBehaviour
 {
     int groupWidth;
-    Rect buttnRect;
+    Rect buttonRect;
 
     bool miniMenu, mainMenu, settingsMenu, confirmDialog, creditsScreen, menuMode;
 
     public PauseMenu()
     {
         groupWidth = 300;
-        buttnRect = new Rect(0, 140, 150, 30);
+        buttonRect = new Rect(0, 140, 150, 30);
     }
 
     public virtual void OnGUI()
@@ -23,33 +23,33 @@ public class PauseMenu : MonoBehaviour
             GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 160, 300, 280));
             GUI.Box(new Rect(25, 0, 250, 280), "Options");
 
-            Rect buttnRect = new Rect(groupWidth / 2 - this.buttnRect.width / 2, 50, this.buttnRect.width, this.buttnRect.height);
-            if (GUI.Button(buttnRect, "Main Menu"))
+            Rect buttonRect = new Rect(groupWidth / 2 - this.buttonRect.width / 2, 50, this.buttonRect.width, this.buttonRect.height);
+            if (GUI.Button(buttonRect, "Main Menu"))
             {
                 Time.timeScale = 1;
                 Application.LoadLevel(0);
             }
-            buttnRect.y += 50;
+            buttonRect.y += 50;
 
-            if (GUI.Button(buttnRect, "Settings"))
+            if (GUI.Button(buttonRect, "Settings"))
             {
                 miniMenu = false;
                 MenuMode(false);
                 settingsMenu = true;
                 Time.timeScale = 1;
             }
-            buttnRect.y += 50;
+            buttonRect.y += 50;
 
-            if (GUI.Button(buttnRect, "Resume"))
+            if (GUI.Button(buttonRect, "Resume"))
             {
                 miniMenu = false;
                 MenuMode(false);
                 Time.timeScale = 1;
             }
 
-            buttnRect.y += 50;
+            buttonRect.y += 50;
 
-            if (GUI.Button(buttnRect, "Quit"))
+            if (GUI.Button(buttonRect, "Quit"))
             {
                 miniMenu = false;
                 confirmDialog = true;
@@ -64,18 +64,18 @@ public class PauseMenu : MonoBehaviour
             GUI.BeginGroup(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 75, 200, 150));
             GUI.Box(new Rect(0, 0, 200, 380), "Do you really want to quit?");
 
-            Rect buttnRect = new Rect(25, 30, 150, this.buttnRect.height);
+            Rect buttonRect = new Rect(25, 30, 150, this.buttonRect.height);
 
-            if (GUI.Button(buttnRect, "No, resume game"))
+            if (GUI.Button(buttonRect, "No, resume game"))
             {
                 confirmDialog = false;
                 MenuMode(false);
                 Time.timeScale = 1;
             }
 
-            buttnRect.y += 50;
+            buttonRect.y += 50;
 
-            if (GUI.Button(buttnRect, " Yes, quit"))
+            if (GUI.Button(buttonRect, " Yes, quit"))
             {
                 confirmDialog = false;
                 MenuMode(false);
