@@ -20,7 +20,7 @@ public class PauseMenu : MonoBehaviour
 
         if (miniMenu)
         {
-            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 160, 300, 280));
+            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 160, groupWidth, 280));
             GUI.Box(new Rect(25, 0, 250, 280), "Options");
 
             Rect buttonRect = new Rect(groupWidth / 2 - this.buttonRect.width / 2, 50, this.buttonRect.width, this.buttonRect.height);
@@ -64,7 +64,7 @@ public class PauseMenu : MonoBehaviour
             GUI.BeginGroup(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 75, 200, 150));
             GUI.Box(new Rect(0, 0, 200, 380), "Do you really want to quit?");
 
-            Rect buttonRect = new Rect(25, 30, 150, this.buttonRect.height);
+            Rect buttonRect = new Rect(25, 30, this.buttonRect.width, this.buttonRect.height);
 
             if (GUI.Button(buttonRect, "No, resume game"))
             {
